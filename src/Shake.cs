@@ -49,7 +49,6 @@ public class Shake : MonoBehaviour
         
         for (int i = 0; i < rageSpline.GetPointCount(); i++)
         {
-            Vector3 pos = rageSpline.GetPosition(i);
             // Points step shakeSize.x apart from -36, so with a step of 8, point 3 lands at x =
             // -12. Height is random between 0 and shakeSize.y.
             Vector3 position = new Vector3(((i) * shakeSize.x)-36, Random.Range(0f, shakeSize.y),0);

@@ -3,7 +3,6 @@ using UnityEngine;
 
 public interface IRageSpline {
 	int GetPointCount();
-	Vector3 GetPosition(int index);
 	void SetPoint(int index, Vector3 position);
 	void RefreshMesh(bool refreshFillTriangulation, bool refreshNormals, bool refreshPhysics);
 	void SetOutlineColor1(Color color);
@@ -17,7 +16,6 @@ public class RageSpline : MonoBehaviour, IRageSpline {
 	public Vector3[] mesh;
 	public Color outlineColor1, fillColor1;
 	public int GetPointCount() => points.Length;
-	public Vector3 GetPosition(int index) => points[index];
 	public void SetPoint(int index, Vector3 position) => points[index] = position;
 	public void RefreshMesh(bool refreshFillTriangulation, bool refreshNormals, bool refreshPhysics) => mesh = (Vector3[])points.Clone();
 	public void SetOutlineColor1(Color color) => outlineColor1 = color;
