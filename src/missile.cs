@@ -38,9 +38,9 @@ void Update () {
 if((rigidbody.velocity.y != 0)||(rigidbody.velocity.y != 0))
 {
 	// Atan gives only -90 to 90 degrees; rot decides which way the sprite is turned by 90.
-	float angle1 =Mathf.Atan((rigidbody.velocity.y)/(rigidbody.velocity.x));
-	angle1 = angle1*57.29578f;
-     transform.eulerAngles = new Vector3 (0,0,angle1);
+	float angle =Mathf.Atan((rigidbody.velocity.y)/(rigidbody.velocity.x));
+	angle = angle*Mathf.Rad2Deg;
+     transform.eulerAngles = new Vector3 (0,0,angle);
       if(rot<=0){   transform.Rotate(0,0,-90);}
       else if (rot>0){ transform.Rotate(0,0,90);}
 }

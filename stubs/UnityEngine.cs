@@ -19,7 +19,7 @@ public struct Vector3 {
 	public void Normalize() { if (magnitude > 0) this = this * (1 / magnitude); }
 }
 
-public static class Mathf { public static float Atan(float f) => MathF.Atan(f); }
+public static class Mathf { public const float Rad2Deg = 57.29578f; public static float Atan(float f) => MathF.Atan(f); }
 public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 
 public static class Random {
