@@ -55,13 +55,13 @@ float pointPos = rageSpline.GetNearestSplinePositionWorldSpace (gameObject.trans
 		int nearestPointIndex1 = rageSpline.GetNearestPointIndex (pointPos-1.0f);
 		int nearestPointIndex2 =rageSpline.GetNearestPointIndex (pointPos+1.0f);
 	// Terrain control points are objects named by their index; nearest drops 2, neighbours 1.
-	GameObject clickCube =GameObject.Find(""+nearestPointIndex );
-	GameObject clickCube1 =GameObject.Find(""+nearestPointIndex1 );
-	GameObject clickCube2 =GameObject.Find(""+nearestPointIndex2 );
+	GameObject nearestPoint =GameObject.Find(""+nearestPointIndex );
+	GameObject nearestPoint1 =GameObject.Find(""+nearestPointIndex1 );
+	GameObject nearestPoint2 =GameObject.Find(""+nearestPointIndex2 );
 	
-	clickCube.transform.position -= new Vector3(0,2,0);
-	if(clickCube1 != null) clickCube1.transform.position -= new Vector3(0,1,0);
-	if(clickCube2 != null) clickCube2.transform.position -= new Vector3(0,1,0);
+	nearestPoint.transform.position -= new Vector3(0,2,0);
+	if(nearestPoint1 != null) nearestPoint1.transform.position -= new Vector3(0,1,0);
+	if(nearestPoint2 != null) nearestPoint2.transform.position -= new Vector3(0,1,0);
 	Debug.Log(""+nearestPointIndex+"max "+max);
 
     Destroy(gameObject);}
